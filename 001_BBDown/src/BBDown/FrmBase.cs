@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DSkin.DirectUI;
@@ -16,7 +17,7 @@ namespace BBDown
         public FrmBase()
         {
             this.InitializeComponent();
-            this.conn = new HandlerConnect("203.0.113.10", 2040, this.ck);
+            this.conn = new HandlerConnect(Environment.GetEnvironmentVariable("BBDOWN_SERVER_IP") ?? "203.0.113.10", int.Parse(Environment.GetEnvironmentVariable("BBDOWN_SERVER_PORT") ?? "2040"), this.ck);
             this.hand = new HandlerService(this.conn);
         }
 

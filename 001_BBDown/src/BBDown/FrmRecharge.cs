@@ -5,7 +5,6 @@ using System.Timers;
 using SuperSocket.ProtoBase;
 using BBCore;
 using SuperSocket.ClientEngine;
-using WYUtils.Co;
 using BBCore.TongXin;
 
 namespace BBDown

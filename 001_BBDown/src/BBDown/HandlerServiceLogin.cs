@@ -1,5 +1,4 @@
 using BBCore.Json;
-using BBCore.Model;
 using System;
 using System.Collections;
 using System.IO;
@@ -10,16 +9,17 @@ using SuperSocket.ClientEngine;
 using SuperSocket.ProtoBase;
 using BBCore;
 
-namespace BBZXTool.Common
+namespace BBDown
 {
-    public class HandlerLoginService
+    public class HandlerServiceLogin
     {
-        public HandlerLoginService()
+        private HandlerConnect conn;
+        public HandlerServiceLogin(HandlerConnect _conn)
         {
-
+            this.conn = _conn;
         }
 
-        public void LoginBB(HandlerConnect conn, String username, String password)
+        public void LoginBB(String username, String password)
         {
             try
             {
@@ -40,7 +40,7 @@ namespace BBZXTool.Common
             }
         }
 
-        public void RegisterBB(HandlerConnect conn, String username, String password, String email, String qq)
+        public void RegisterBB(String username, String password, String email, String qq)
         {
             try
             {
