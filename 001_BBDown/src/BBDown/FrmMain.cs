@@ -44,10 +44,10 @@ namespace BBDown
             conn.ConnSuccessed += Conn_ConnSuccessed;
             conn.CallBackReceiveLogin += CallBack_RetLogin;
             conn.CallBackReceiveRegister += CallBack_RetRegister;
-            conn.ConnectServer();
             hand.CallBackHandlerEventConfig += Hand_CallBackHandlerEventConfig;//绑定下载重要基础数据
             hand.CallBackHandlerEventDown += hand_CallBackHandlerEventDown;//下载
             hand.CallBackHandlerEventSearch += hand_CallBackHandlerEventSearch;//资源检测结果
+            conn.ConnectServer();
             this.ShowAlphaChannel = true;
         }
 
@@ -437,7 +437,6 @@ namespace BBDown
             if (e.CloseReason == CloseReason.ApplicationExitCall)
             {
                 NFIcon.Visible = false;
-                Application.Exit();
             }
             else
             {
@@ -568,7 +567,7 @@ namespace BBDown
             btnYaSuo.Text = "处理中...";
             Thread th1 = new Thread(new ThreadStart(delegate
             {
-                string tempPath = System.Windows.Forms.Application.StartupPath + "\\Temp\\";
+                string tempPath = Path.Combine(System.Windows.Forms.Application.StartupPath, "Temp") + Path.DirectorySeparatorChar;
                 Process pc = new Process();
                 try
                 {
