@@ -36,8 +36,8 @@ namespace Tests
         /// <summary>Opens the main window and waits for the server's base config.</summary>
         public FrmMain Start()
         {
+            new CookieHelper(Path.Combine(Application.StartupPath, "DBData.dll")).SetCookie("FileSavePath", Path.Combine(Folder, "down"));
             Main = new FrmMain();
-            Main.ck.SetCookie("FileSavePath", Path.Combine(Folder, "down"));
             Main.Show();
             WaitFor(() => Main.ck.GetCookie("MailHost") != "");
             return Main;
