@@ -1,4 +1,5 @@
 using BBCore.Json;
+using BBCore.Model;
 using System;
 using System.Collections;
 using System.IO;

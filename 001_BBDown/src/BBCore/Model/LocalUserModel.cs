@@ -1,6 +1,6 @@
 using System;
 
-namespace BBDown
+namespace BBCore.Model
 {
     /// <summary>
     /// 本地保存的用户（HandlerServiceLogin.SaveUser 存入 data.dat）
