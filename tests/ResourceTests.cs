@@ -247,7 +247,13 @@ namespace Tests
                     Assert.Equal("充值失败,请联系管理员", Pay(frm, "2024A1"));
                     Assert.Equal(0m, ui.Server.FindUser("heidi").BKPrice);
                     ui.Server.MarkPaid("2024A2");
-                    Assert.StartsWith("充值成功", Pay(frm, "2024A2"));
+                    Ui.Field<TextBox>(frm, "txtLSH").Text = "2024A2";
+                    Ui.Call(frm, "btnPayLSH_Click");
+                    var box = Ui.MessageBoxText();
+                    frm.Close();
+                    Assert.Equal("正在执行付款操作。请误关闭窗口", Ui.Answer(box));
+                    Assert.StartsWith("充值成功", Ui.Answer(Ui.MessageBoxText()));
+                    Ui.WaitFor(() => Ui.Field<DSkinButton>(frm, "btnPayLSH").Enabled);
                     Assert.Equal(DialogResult.OK, frm.DialogResult);
                     Assert.Equal(10m, Balance(main));
                     Assert.Equal(10m, ui.Server.FindUser("heidi").BKPrice);
@@ -255,6 +261,10 @@ namespace Tests
                     Assert.Equal(main.ck.GetCookie("BKPrice") + "TB", main.btnPrice.Text);
                     frm.Close();
                 }
+                // a pay answer that no open recharge window waits for
+                main.hand.SendPay("number", "heidi", "2024A3", "2", "cz");
+                Search(main, Link);
+                Assert.Contains("昵图网资源", Ui.Field<DSkinHtmlLabel>(main, "lblHtmlTips").Text);
             }
         }
 

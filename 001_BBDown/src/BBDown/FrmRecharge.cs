@@ -329,6 +329,7 @@ namespace BBDown
             {
                 MessageBox.Show("正在执行付款操作。请误关闭窗口", "提示", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
                 e.Cancel = true;
+                return;
             }
             hand.CallBackHandlerEventPay -= new EventHandler<PackageEventArgs<StringPackageInfo>>(hand_CallBackHandlerEventPay);
         } 

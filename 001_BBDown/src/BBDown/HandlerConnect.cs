@@ -135,25 +135,25 @@ namespace BBDown
             switch (e.Package.Key)
             {
                 case "RetLogin":
-                    CallBackReceiveLogin(sender, e);
+                    CallBackReceiveLogin?.Invoke(sender, e);
                     break;
                 case "RetRegister":
-                    CallBackReceiveRegister(sender, e);
+                    CallBackReceiveRegister?.Invoke(sender, e);
                     break;
                 case "ServerToClient_BaseConfig":
-                    CallBackReceiveRetData(sender, e);
+                    CallBackReceiveRetData?.Invoke(sender, e);
                     break;
                 case "ServerToClient_Down":
-                    CallBackReceiveRetData(sender, e);
+                    CallBackReceiveRetData?.Invoke(sender, e);
                     break;
                 case "ServerToClient_Search":
-                    CallBackReceiveRetData(sender, e);
+                    CallBackReceiveRetData?.Invoke(sender, e);
                     break;
                 case "ServerToClient_Pay":
-                    CallBackReceiveRetData(sender, e);
+                    CallBackReceiveRetData?.Invoke(sender, e);
                     break;
                 case "ServerToClient_YZM":
-                    CallBackReceiveToClientYZM(sender, e);
+                    CallBackReceiveToClientYZM?.Invoke(sender, e);
                     break;
                 default:
                     break;

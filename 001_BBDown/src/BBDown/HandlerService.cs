@@ -235,21 +235,21 @@ namespace BBDown
             switch (e.Package.Key)
             {
                 case "ServerToClient_BaseConfig":
-                    CallBackHandlerEventConfig(sender,e);
+                    CallBackHandlerEventConfig?.Invoke(sender,e);
                     break;
                 case "ServerToClient_Pay":
-                    CallBackHandlerEventPay(sender, e);
+                    CallBackHandlerEventPay?.Invoke(sender, e);
                     break;
                 case "ServerToClient_Down":
                     var str2 = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(e.Package.Body));
                     if (!String.IsNullOrEmpty(str2))
                     {
                         var recv = JsonHelper.ParseFormJson<SCModel>(str2);
-                        CallBackHandlerEventDown(sender, new HandlerEventArgs(recv));
+                        CallBackHandlerEventDown?.Invoke(sender, new HandlerEventArgs(recv));
                     }
                     break;
                 case "ServerToClient_Search":
-                    CallBackHandlerEventSearch(sender, e);
+                    CallBackHandlerEventSearch?.Invoke(sender, e);
                     break;
                 default:
                     break;

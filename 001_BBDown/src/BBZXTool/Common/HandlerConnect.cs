@@ -82,16 +82,16 @@ namespace BBZXTool.Common
             switch (e.Package.Key)
             {
                 case "RetLogin":
-                    CallBackReceiveLogin(sender, e);
+                    CallBackReceiveLogin?.Invoke(sender, e);
                     break;
                 case "RetRegister":
-                    CallBackReceiveRegister(sender, e);
+                    CallBackReceiveRegister?.Invoke(sender, e);
                     break;
                 case "RetToDown":
-                    CallBackReceiveRetToDown(sender, e);
+                    CallBackReceiveRetToDown?.Invoke(sender, e);
                     break;
                 case "ToClientYZM":
-                    CallBackReceiveToClientYZM(sender, e);
+                    CallBackReceiveToClientYZM?.Invoke(sender, e);
                     break;
             }
         }

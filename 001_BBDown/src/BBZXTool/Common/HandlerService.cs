@@ -47,7 +47,7 @@ namespace BBZXTool.Common
             if (!string.IsNullOrEmpty(_base64))
             {
                 SCModel model = JsonHelper.ParseFormJson<SCModel>(_base64);
-                CallBackHandlerEvent(sender, new HandlerEventArgs(model));
+                CallBackHandlerEvent?.Invoke(sender, new HandlerEventArgs(model));
             }
         }
     }
