@@ -26,6 +26,7 @@ namespace Tests
                 Assert.Equal(0m, decimal.Parse(ui.Main.ck.GetCookie("BKPrice")));
                 Assert.Equal(ui.Main.ck.GetCookie("BKPrice") + "TB", ui.Main.btnPrice.Text);
                 Assert.Equal(Ui.Password, ui.Server.FindUser("alice").Password);
+                Assert.DoesNotContain(Ui.Password, File.ReadAllText(Path.Combine(Application.StartupPath, "DBData.dll")));
             }
         }
 
@@ -157,6 +158,8 @@ namespace Tests
                 Assert.False(ui.Main.btnUserInfo.Visible);
                 Assert.False(ui.Main.btnPrice.Visible);
                 Assert.False(ui.Main.userMenu.Visible);
+                Assert.Equal("0", ui.Main.ck.GetCookie("IsLogin"));
+                Assert.Equal("", ui.Main.ck.GetCookie("UserPass"));
             }
         }
 

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
+using System.Security.Cryptography;
+using System.Text;
 
 using BBCore;
 
@@ -72,6 +74,33 @@ namespace BBDown
         {
             CookieStore.Cookies.Remove(key);
             SaveCk();
+        }
+
+        /// <summary>
+        /// 写Cookie，值按当前用户加密后保存
+        /// </summary>
+        public void SetProtectedCookie(string key, string value)
+        {
+            SetCookie(key, Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(value), null, DataProtectionScope.CurrentUser)));
+        }
+        /// <summary>
+        /// 读加密的Cookie，旧的未加密值原样返回
+        /// </summary>
+        public string GetProtectedCookie(string key)
+        {
+            string value = GetCookie(key);
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser));
+            }
+            catch (FormatException)
+            {
+                return value;
+            }
+            catch (CryptographicException)
+            {
+                return value;
+            }
         }
 
         public void SaveCk() {

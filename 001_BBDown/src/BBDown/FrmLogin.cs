@@ -51,7 +51,7 @@ namespace BBDown
         private void FrmLogin_Load(object sender, EventArgs e)
         {
             this.txtUserQQ.Text = this.ck.GetCookie("UserName");
-            this.txtPass.Text = this.ck.GetCookie("UserPass");
+            this.txtPass.Text = this.ck.GetProtectedCookie("UserPass");
         }
 
         protected override void Dispose(bool disposing)

@@ -848,7 +848,7 @@ namespace BBDown
                 {
                     ck.SetCookie("Uid", um.ID.ToString());
                     ck.SetCookie("UserName", um.UserName);
-                    ck.SetCookie("UserPass", um.Password);
+                    ck.SetProtectedCookie("UserPass", um.Password);
                     ck.SetCookie("BKPrice", um.BKPrice.ToString());
                     ck.SetCookie("IsLogin", "1");
                     ck.SetCookie("IsVIP", um.IsVIP.ToString());
@@ -896,7 +896,7 @@ namespace BBDown
                 {
                     ck.SetCookie("Uid", um.ID.ToString());
                     ck.SetCookie("UserName", um.UserName);
-                    ck.SetCookie("UserPass", um.Password);
+                    ck.SetProtectedCookie("UserPass", um.Password);
                     ck.SetCookie("BKPrice", um.BKPrice.ToString());
                     ck.SetCookie("IsLogin", "1");
                     ck.SetCookie("IsVIP", um.IsVIP.ToString());
@@ -919,7 +919,7 @@ namespace BBDown
         protected void InfoLocalUser()
         {
             string loginName = ck.GetCookie("UserName");
-            string loginPass = ck.GetCookie("UserPass");
+            string loginPass = ck.GetProtectedCookie("UserPass");
             if (!string.IsNullOrEmpty(loginName) && !string.IsNullOrEmpty(loginPass))
             {
                 HandlerServiceLogin hsl = new HandlerServiceLogin(conn);
@@ -1085,6 +1085,8 @@ namespace BBDown
                     break;
                 case "退 出":
                     {
+                        ck.SetCookie("IsLogin", "0");
+                        ck.DelCookie("UserPass");
                         lblLogin.Visible = true;
                         lblregister.Visible = true;
                         btnUserInfo.Visible = false;
