@@ -198,6 +198,19 @@ namespace Tests
                 Assert.Equal(4.8m, Balance(main));
                 Assert.Equal("4.8TB", main.btnPrice.Text);
                 Ui.WaitFor(() => ui.Server.FindUser("frank").BKPrice == 4.8m);
+
+                // again into the same folder, where the renamed files already stand
+                list.Items.Clear();
+                foreach (string f in files)
+                {
+                    list.Items.Add(ImageRow(f));
+                }
+                Ui.Call(main, "btnYaSuo_Click");
+                Ui.WaitFor(() => Ui.Field<DSkinButton>(main, "btnYaSuo").Text == "开始压缩", 60000);
+                Assert.All(list.Items.Cast<LbYasuoItem>(), row => Assert.Equal("成功", row.SourcesSuccess));
+                Assert.Equal(new[] { "one.png", "图二.png" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
+                Assert.Equal(4.6m, Balance(main));
+                Ui.WaitFor(() => ui.Server.FindUser("frank").BKPrice == 4.6m);
             }
         }
 

@@ -640,6 +640,7 @@ namespace BBDown
                                 if (!string.Equals(item.SourceName, item.TempFileName))
                                 {
                                     string oldpath = txtOutputPathYS.Text + "\\" + item.SourceName;
+                                    File.Delete(oldpath);
                                     fInfo.MoveTo(Path.Combine(oldpath));
                                 }
                             }
@@ -670,13 +671,14 @@ namespace BBDown
                         this.Invoke(th2);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     pc.Close();
                     Directory.Delete(tempPath, true);
                     MethodInvoker delegateMethod = delegate
                     {
                         btnYaSuo.Text = "开始压缩";
+                        MessageBox.Show("压缩失败：" + ex.Message);
                     };
                     this.Invoke(delegateMethod);
                 }
@@ -824,7 +826,10 @@ namespace BBDown
             e.Cancel = true;
             using (System.Windows.Forms.ColorDialog dialog = new System.Windows.Forms.ColorDialog() { FullOpen = true, Color = e.Color })
             {
-                dialog.ShowDialog(this);
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    this.Color = dialog.Color;
+                }
             }
         }
         private void btnLook_Click(object sender, EventArgs e)
