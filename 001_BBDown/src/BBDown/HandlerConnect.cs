@@ -88,6 +88,10 @@ namespace BBDown
             try
             {
 
+                if (this.client != null)
+                {
+                    this.client.Close();
+                }
                 this.client = new EasyClient<StringPackageInfo>();
                 this.client.ReceiveBufferSize = 65535;
                 this.client.Initialize(new MyTerminatorReceiveFilter());

@@ -35,6 +35,10 @@ namespace BBZXTool.Common
         {
             try
             {
+                if (client != null)
+                {
+                    await client.Close();
+                }
                 client = new EasyClient<StringPackageInfo>();
                 client.ReceiveBufferSize = 65535;
                 client.Initialize(new MyTerminatorReceiveFilter());
@@ -118,6 +122,10 @@ namespace BBZXTool.Common
                         writer.Flush();
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+
             }
             finally
             {
