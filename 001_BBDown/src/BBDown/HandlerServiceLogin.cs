@@ -37,7 +37,7 @@ namespace BBDown
             }
             catch (Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show("登陆失败" + ex.Message, "提示");
             }
         }
 
@@ -58,7 +58,7 @@ namespace BBDown
             }
             catch (Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show("注册失败" + ex.Message, "提示");
             }
         }
 
