@@ -177,7 +177,7 @@ namespace BBDown
         {
             try
             {
-                tmrHeartBeat.Change(-1, -1);
+                tmrHeartBeat.Change(Timeout.Infinite, Timeout.Infinite);
                 if (client != null && client.IsConnected)
                 {
                     //用户名
@@ -222,7 +222,7 @@ namespace BBDown
         {
             try
             {
-                tmrReConnection.Change(-1, -1);
+                tmrReConnection.Change(Timeout.Infinite, Timeout.Infinite);
 
                 //消息发送器为空，或者已经关闭连接
                 if (client != null && (!client.IsConnected))

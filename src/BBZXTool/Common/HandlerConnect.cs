@@ -104,7 +104,7 @@ namespace BBZXTool.Common
         {
             try
             {
-                tmrHeartBeat.Change(-1, -1);
+                tmrHeartBeat.Change(Timeout.Infinite, Timeout.Infinite);
                 if (client != null && client.IsConnected)
                 {
                     UserModel BBUser = FrmHelper.GetCatchBBUser(this);
@@ -137,7 +137,7 @@ namespace BBZXTool.Common
         {
             try
             {
-                tmrReConnection.Change(-1, -1);
+                tmrReConnection.Change(Timeout.Infinite, Timeout.Infinite);
                 if (client != null && !client.IsConnected)
                 {
                     //重新连接
