@@ -150,11 +150,6 @@ namespace BBDown
         {
             try
             {
-                MethodInvoker delegateMethod_start = null;
-                MethodInvoker delegateMethod_updateMessage = null;
-                MethodInvoker delegateMethod_progress = null;
-                MethodInvoker delegateMethod_complete = null;
-                MethodInvoker delegateMethod_errmessage = null;
                 BBDown.Control.SourceLayout selItem = null;
                 foreach (BBDown.Control.SourceLayout li in LbDown.Items)
                 {
@@ -169,89 +164,69 @@ namespace BBDown
                 {
                     case DownStatus.Start:
                         {
-                            if (delegateMethod_start == null)
+                            this.Invoke(new MethodInvoker(delegate
                             {
-                                delegateMethod_start = delegate
-                                {
-                                    selItem.StatusTips = "下载中";
-                                    selItem.SourceSize = msg.LengthInfo;
-                                };
-                            }
-                            this.Invoke(delegateMethod_start);
+                                selItem.StatusTips = "下载中";
+                                selItem.SourceSize = msg.LengthInfo;
+                            }));
                         }
                         break;
                     case DownStatus.Update:
                         {
-                            if (delegateMethod_updateMessage == null)
+                            this.Invoke(new MethodInvoker(delegate
                             {
-                                delegateMethod_updateMessage = delegate
-                                {
-                                    selItem.SourceSize = msg.LengthInfo;
-                                };
-                            }
-                            this.Invoke(delegateMethod_updateMessage);
+                                selItem.SourceSize = msg.LengthInfo;
+                            }));
                         }
                         break;
                     case DownStatus.Progress:
                         {
-                            if (delegateMethod_progress == null)
+                            this.Invoke(new MethodInvoker(delegate
                             {
-                                delegateMethod_progress = delegate
-                                {
-                                    selItem.SourceProgressBarValue = (int)msg.Progress;
-                                    selItem.SourceBFB = msg.Progress.ToString() + "%";
-                                    Application.DoEvents();
-                                };
-                            }
-                            this.Invoke(delegateMethod_progress);
+                                selItem.SourceProgressBarValue = (int)msg.Progress;
+                                selItem.SourceBFB = msg.Progress.ToString() + "%";
+                                Application.DoEvents();
+                            }));
                         }
                         break;
                     case DownStatus.Complete:
                         {
-                            if (delegateMethod_complete == null)
+                            this.Invoke(new MethodInvoker(delegate
                             {
-                                delegateMethod_complete = delegate
+                                selItem.SourceProgressBarValue = 100;
+                                selItem.SourceBFB = msg.Progress.ToString() + "%";
+                                selItem.StatusTips = "下载完成";
+                                selItem.Status = true;
+                                if (string.Equals(ck.GetCookie("IsVIP"), "0"))
                                 {
-                                    selItem.SourceProgressBarValue = 100;
-                                    selItem.SourceBFB = msg.Progress.ToString() + "%";
-                                    selItem.StatusTips = "下载完成";
-                                    selItem.Status = true;
-                                    if (string.Equals(ck.GetCookie("IsVIP"), "0"))
+                                    string bkp = ck.GetCookie("BKPrice");
+                                    if (!string.IsNullOrEmpty(bkp))
                                     {
-                                        string bkp = ck.GetCookie("BKPrice");
-                                        if (!string.IsNullOrEmpty(bkp))
-                                        {
-                                            decimal mySourcePrice = decimal.Parse(selItem.SourcePrice.Replace("TB", ""));
-                                            decimal mybkp = decimal.Parse(bkp) - mySourcePrice;
-                                            ck.SetCookie("BKPrice", mybkp.ToString());
-                                            btnPrice.Text = mybkp.ToString() + "TB";
-                                            btnPrice.Refresh();
-                                        }
-                                        else
-                                        {
-                                            selItem.Status = false;
-                                            selItem.StatusTips = "系统出错了";
-                                        }
+                                        decimal mySourcePrice = decimal.Parse(selItem.SourcePrice.Replace("TB", ""));
+                                        decimal mybkp = decimal.Parse(bkp) - mySourcePrice;
+                                        ck.SetCookie("BKPrice", mybkp.ToString());
+                                        btnPrice.Text = mybkp.ToString() + "TB";
+                                        btnPrice.Refresh();
                                     }
-                                    Application.DoEvents();
-                                };
-                            }
-                            this.Invoke(delegateMethod_complete);
+                                    else
+                                    {
+                                        selItem.Status = false;
+                                        selItem.StatusTips = "系统出错了";
+                                    }
+                                }
+                                Application.DoEvents();
+                            }));
                         }
                         break;
                     case DownStatus.Error:
                         {
-                            if (delegateMethod_errmessage == null)
+                            this.Invoke(new MethodInvoker(delegate
                             {
-                                delegateMethod_errmessage = delegate
-                                {
-                                    selItem.StatusTips = "下载失败" + msg.ErrMessage;
-                                    string mySourcePrice = selItem.SourcePrice;
-                                    hand.SendRecoveryPrice(ck.GetCookie("UserName"), mySourcePrice);
-                                    Application.DoEvents();
-                                };
-                            }
-                            this.Invoke(delegateMethod_errmessage);
+                                selItem.StatusTips = "下载失败" + msg.ErrMessage;
+                                string mySourcePrice = selItem.SourcePrice;
+                                hand.SendRecoveryPrice(ck.GetCookie("UserName"), mySourcePrice);
+                                Application.DoEvents();
+                            }));
                         }
                         break;
                     default:
@@ -325,19 +300,14 @@ namespace BBDown
         {
             string json = Encoding.UTF8.GetString(Convert.FromBase64String(e.Package.Body));
             data = JsonHelper.ParseFormJson<BBCore.TongXin.SCModel>(json);
-            MethodInvoker delegateMethod = null;
             if (data != null)
             {
                 if (!string.IsNullOrEmpty(data.SearchTipsMessage))
                 {
-                    if (delegateMethod == null)
+                    this.Invoke(new MethodInvoker(delegate
                     {
-                        delegateMethod = delegate
-                        {
-                            lblHtmlTips.Text = "<span style=\"color:#878A90;\">提醒：" + data.SearchTipsMessage + "</span>";
-                        };
-                    }
-                    this.Invoke(delegateMethod);
+                        lblHtmlTips.Text = "<span style=\"color:#878A90;\">提醒：" + data.SearchTipsMessage + "</span>";
+                    }));
 
                 }
             }
@@ -611,7 +581,6 @@ namespace BBDown
                         pc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                         foreach (Control.LbYasuoItem item in ListPicYaSuo.Items)
                         {
-                            MethodInvoker th3 = null;
                             string opf = txtOutputPathYS.Text + "\\" + item.TempFileName;//输出文件目
                             string ipf = tempPath + item.TempFileName;//输入文件目 
                             string order = "-f --o \"" + opf + "\" --quality " + myBL + "-" + myBL + " \"" + ipf + "\"";
@@ -646,11 +615,10 @@ namespace BBDown
                             }
                             else
                             {
-                                th3 = delegate
+                                this.Invoke(new MethodInvoker(delegate
                                 {
                                     item.SourcesSuccess = "压缩失败";
-                                };
-                                this.Invoke(th3);
+                                }));
                             }
                         }
                         pc.Close();
