@@ -489,16 +489,16 @@ namespace BBDown
                 MessageBox.Show("请选择要压缩的图片");
                 return;
             }
-            bool isbool = false;
+            bool isCompressed = false;
             foreach (Control.LbYasuoItem li in ListPicYaSuo.Items)
             {
                 if (li.SourcesSuccess.Equals("成功"))
                 {
-                    isbool = true;
+                    isCompressed = true;
                     break;
                 }
             }
-            if (isbool)
+            if (isCompressed)
             {
                 MessageBox.Show("已经完成压缩，请先清空列表，在重试一下。");
                 return;

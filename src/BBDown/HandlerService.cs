@@ -127,8 +127,8 @@ namespace BBDown
             {
                 //字符串模式
                 string info = "CMD:SEND ";
-                var mm = JsonHelper.GetJson(model);
-                string[] arr = { "ClientToServer_Search", "Server", mm };
+                var json = JsonHelper.GetJson(model);
+                string[] arr = { "ClientToServer_Search", "Server", json };
                 var str2 = Convert.ToBase64String(Encoding.UTF8.GetBytes(String.Join(" ", arr)));
                 var sendData = info + str2;
 
