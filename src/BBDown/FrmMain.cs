@@ -757,24 +757,24 @@ namespace BBDown
             add
             {
                 EventHandler handler = this.PreviewColorChangedEvent;
-                EventHandler newPreview;
+                EventHandler oldHandler;
                 do
                 {
-                    newPreview = handler;
-                    EventHandler newHandle = (EventHandler)Delegate.Combine(newPreview, value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref PreviewColorChangedEvent, newHandle, newPreview);
-                } while ((object)handler != (object)newPreview);
+                    oldHandler = handler;
+                    EventHandler newHandler = (EventHandler)Delegate.Combine(oldHandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref PreviewColorChangedEvent, newHandler, oldHandler);
+                } while ((object)handler != (object)oldHandler);
             }
             remove
             {
                 EventHandler handler = this.PreviewColorChangedEvent;
-                EventHandler newPreview;
+                EventHandler oldHandler;
                 do
                 {
-                    newPreview = handler;
-                    EventHandler newHandle = (EventHandler)Delegate.Remove(newPreview, value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref PreviewColorChangedEvent, newHandle, newPreview);
-                } while ((object)handler != (object)newPreview);
+                    oldHandler = handler;
+                    EventHandler newHandler = (EventHandler)Delegate.Remove(oldHandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref PreviewColorChangedEvent, newHandler, oldHandler);
+                } while ((object)handler != (object)oldHandler);
             }
         }
         private void cancelButton_Click(object sender, System.EventArgs e)
